@@ -4,6 +4,9 @@ using UnityEngine;
 [System.Serializable]
 public partial class Antiroll_Bar : MonoBehaviour
 {
+  public float AntiRoll;
+  public WheelCollider WheelL;
+  public WheelCollider WheelR;
   public Antiroll_Bar() => this.AntiRoll = 5000F;
   public virtual void Update()
   {

@@ -4,6 +4,11 @@ using UnityEngine;
 [System.Serializable]
 public partial class SideScrollCam : MonoBehaviour
 {
+  public Transform target;
+  public Transform _groundLimit;
+  public float smoothTime;
+  private Transform thisTransform;
+  private Vector3 velocity;
   public SideScrollCam() => this.smoothTime = 0.3F;
   public virtual void Start()
   {
