@@ -36,7 +36,7 @@ public partial class SideScrollCam : MonoBehaviour
     }
 
     // Any camera height above -0.03 is reset to the fixed value, overriding the vertical follow.
-    if((double)this.transform.position.y <= -0.0300000011175871)
+    if(this.transform.position.y < -0.03F)
       return;
     this.transform.position = new Vector3(this.transform.position.x, 0.007565975f, this.transform.position.z);
   }
