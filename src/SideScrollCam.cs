@@ -41,5 +41,5 @@ public partial class SideScrollCam : MonoBehaviour
     this.transform.position = new Vector3(this.transform.position.x, 0.007565975f, this.transform.position.z);
   }
 
-  public virtual void NoPlayer() => this.target = (Transform)null;
+  public virtual void NoPlayer() => this.target = null;
 }
